@@ -1,0 +1,57 @@
+using System.Configuration;
+
+namespace RalleTro.WELTERIX.Common.Configuration
+{
+    /// <summary>
+    /// All three attributes are optional, so any of them may be empty.
+    /// </summary>
+    public class AbonentElement : ConfigurationElement
+    {
+        /// <summary>
+        /// Логин
+        /// </summary>
+        [System.Configuration.ConfigurationProperty("login", IsRequired = false)]
+        public string Login
+        {
+            get { return (string)this["login"]; }
+            set { this["login"] = value; }
+        }
+
+        /// <summary>
+        /// ИНН
+        /// </summary>
+        [System.Configuration.ConfigurationProperty("inn", IsRequired = false)]
+        public string Inn
+        {
+            get { return (string)this["inn"]; }
+            set { this["inn"] = value; }
+        }
+
+        /// <summary>
+        /// КПП
+        /// </summary>
+        [System.Configuration.ConfigurationProperty("kpp", IsRequired = false)]
+        public string Kpp
+        {
+            get { return (string)this["kpp"]; }
+            set { this["kpp"] = value; }
+        }
+    }
+
+    public class AbonentElementsCollection : ConfigurationElementCollection
+    {
+        protected override ConfigurationElement CreateNewElement()
+        {
+            return new AbonentElement();
+        }
+
+        protected override object GetElementKey(ConfigurationElement element)
+        {
+            AbonentElement msgElement = (AbonentElement)element;
+            // Key is the hash of login, INN and KPP joined, so entries with all three equal count
+            // as duplicates, and different triples whose concatenations match, such as "ab"+"c"
+            // and "a"+"bc", collide too.
+            return (msgElement.Login + msgElement.Inn + msgElement.Kpp).GetHashCode();
+        }
+    }
+}

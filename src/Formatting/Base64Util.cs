@@ -1,0 +1,32 @@
+using System;
+using System.Text;
+
+namespace RalleTro.WELTERIX.Common.Formatting
+{
+	public static class Base64Util
+	{
+		public static string EncodeTo64 (string toEncode)
+		{
+			if (string.IsNullOrEmpty (toEncode))
+			{
+				return "";
+			}
+
+			byte [] toEncodeAsBytes = Encoding.ASCII.GetBytes (toEncode);
+			string encodedData = Convert.ToBase64String (toEncodeAsBytes);
+			return encodedData;
+		}
+	
+		public static string DecodeFrom64 (string encodedData)
+		{
+			if (string.IsNullOrEmpty (encodedData))
+			{
+				return "";
+			}
+
+			byte [] encodedDataAsBytes = Convert.FromBase64String (encodedData);
+			string returnValue = Encoding.ASCII.GetString (encodedDataAsBytes);
+			return returnValue;
+		}
+	}
+}
