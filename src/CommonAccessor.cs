@@ -1,5 +1,5 @@
 using System;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using RalleTro.WELTERIX.Common.Interfaces;
 
 namespace RalleTro.WELTERIX.Common

@@ -4,6 +4,12 @@ using System.Security.Cryptography.X509Certificates;
 
 namespace RalleTro.WELTERIX.Common {
     /// <summary>
+    /// Сертификат
+    /// </summary>
+    public interface ICertificate {
+    }
+
+    /// <summary>
     /// Базовый класс сертификата
     /// </summary>
     [Serializable]

@@ -1,0 +1,9 @@
+namespace RalleTro.WELTERIX.Common.Exceptions
+{
+    /// <summary>
+    /// Код ошибки приглашения контакта; значения задает вызывающая сторона
+    /// </summary>
+    public enum ContactInvitationError
+    {
+    }
+}
