@@ -149,6 +149,13 @@ namespace RalleTro.WELTERIX.Common {
             var comparer = new CertificateComparer();
             return comparer.Equals(this, cert);
         }
+
+        /// <summary>
+        /// Хеш-код по тем же полям, что и Equals
+        /// </summary>
+        public override Int32 GetHashCode() {
+            return new CertificateComparer().GetHashCode(this);
+        }
     }
 
 

@@ -1,3 +1,4 @@
+using System;
 using System.Configuration;
 
 namespace RalleTro.WELTERIX.Common.Configuration
@@ -48,10 +49,9 @@ namespace RalleTro.WELTERIX.Common.Configuration
         protected override object GetElementKey(ConfigurationElement element)
         {
             AbonentElement msgElement = (AbonentElement)element;
-            // Key is the hash of login, INN and KPP joined, so entries with all three equal count
-            // as duplicates, and different triples whose concatenations match, such as "ab"+"c"
-            // and "a"+"bc", collide too.
-            return (msgElement.Login + msgElement.Inn + msgElement.Kpp).GetHashCode();
+            // Key is the triple of login, INN and KPP, so only entries with all three equal count
+            // as duplicates.
+            return Tuple.Create(msgElement.Login, msgElement.Inn, msgElement.Kpp);
         }
     }
 }

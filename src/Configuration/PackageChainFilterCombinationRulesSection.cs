@@ -93,10 +93,10 @@ namespace RalleTro.WELTERIX.Common.Configuration
                 get
                 {
                     // This is a linear scan that returns the first item whose RuleId parses to the
-                    // index. A non-numeric RuleId makes int.Parse throw a FormatException, and no
-                    // match returns null. This hides the positional base indexer.
+                    // index. A non-numeric RuleId is skipped, and no match returns null. This hides
+                    // the positional base indexer.
                     foreach (SpecifiedCombinationRuleItem value in this)
-                        if (value != null && int.Parse(value.RuleId) == index)
+                        if (value != null && int.TryParse(value.RuleId, out int ruleId) && ruleId == index)
                             return value;
                     return null;
                 }

@@ -12,7 +12,7 @@ namespace RalleTro.WELTERIX.Common.Formatting
 				return "";
 			}
 
-			byte [] toEncodeAsBytes = Encoding.ASCII.GetBytes (toEncode);
+			byte [] toEncodeAsBytes = Encoding.UTF8.GetBytes (toEncode);
 			string encodedData = Convert.ToBase64String (toEncodeAsBytes);
 			return encodedData;
 		}
@@ -25,7 +25,7 @@ namespace RalleTro.WELTERIX.Common.Formatting
 			}
 
 			byte [] encodedDataAsBytes = Convert.FromBase64String (encodedData);
-			string returnValue = Encoding.ASCII.GetString (encodedDataAsBytes);
+			string returnValue = Encoding.UTF8.GetString (encodedDataAsBytes);
 			return returnValue;
 		}
 	}

@@ -14,9 +14,22 @@ namespace RalleTro.WELTERIX.Common.QRCode
 	{
 		public static string PasswordPrefix = "qrp-";
 
+		/// <summary>
+		/// Секретный ключ паролей из параметра приложения QRCodePasswordKey;
+		/// без него пароли, как и прежде, выводятся из одного Id абонента
+		/// </summary>
+		private static string PasswordKey
+		{
+			get
+			{
+				return new CommonApplicationSettingsProvider ().GetSettingByKey<string> ("QRCodePasswordKey", "");
+			}
+		}
+
 		private static string CalculateMD5Hash (string input)
 		{
-			using (var md5 = MD5.Create ())
+			string key = PasswordKey;
+			using (HashAlgorithm md5 = key.Length == 0 ? MD5.Create () : (HashAlgorithm) new HMACMD5 (Encoding.UTF8.GetBytes (key)))
 			{
 				byte [] inputBytes = Encoding.ASCII.GetBytes (input);
 				byte [] hash = md5.ComputeHash (inputBytes);
@@ -41,7 +54,7 @@ namespace RalleTro.WELTERIX.Common.QRCode
 			string idBase64Enc = Convert.ToBase64String (Encoding.Default.GetBytes (abonentId.ToString ()));
 
 			// генерим пароль
-			string password = PasswordPrefix + idBase64Enc.GetHashCode ().ToString ("X6");
+			string password = PasswordPrefix + (PasswordKey + idBase64Enc).GetHashCode ().ToString ("X6");
 			return password;
 		}
 
@@ -56,7 +69,7 @@ namespace RalleTro.WELTERIX.Common.QRCode
             string idBase64Enc = Convert.ToBase64String(Encoding.Default.GetBytes(abonentId));
 
             // генерим пароль
-            string password = PasswordPrefix + idBase64Enc.GetHashCode().ToString("X6");
+            string password = PasswordPrefix + (PasswordKey + idBase64Enc).GetHashCode().ToString("X6");
             return password;
         }
 

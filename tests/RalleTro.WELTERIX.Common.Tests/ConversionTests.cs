@@ -68,6 +68,10 @@ namespace RalleTro.WELTERIX.Common.Tests
             Assert.True(AbonentQRCodePasswordHelper.IsPasswordValid(id.ToString(), AbonentQRCodePasswordHelper.GeneratePasswordFromAbonentId(id.ToString())));
             Assert.False(AbonentQRCodePasswordHelper.IsPasswordValid(other, stable));
             Assert.False(AbonentQRCodePasswordHelper.IsPasswordValid(other.ToString(), AbonentQRCodePasswordHelper.GeneratePasswordFromAbonentId(id.ToString())));
+
+            // With QRCodePasswordKey set, the password is not the one the id alone gives.
+            var known = new Guid("11111111-2222-3333-4444-555555555555");
+            Assert.NotEqual("qrp-C3291B72DD3B", AbonentQRCodePasswordHelper.GeneratePasswordFromAbonentIdStable(known));
         }
 
         [Fact]

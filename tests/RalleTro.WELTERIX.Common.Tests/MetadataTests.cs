@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using RalleTro.WELTERIX.Common.Attributes;
 using RalleTro.WELTERIX.Common.Exceptions;
@@ -41,6 +42,7 @@ namespace RalleTro.WELTERIX.Common.Tests
 
             Assert.True(one.Equals(same));
             Assert.Equal(comparer.GetHashCode(one), comparer.GetHashCode(same));
+            Assert.Single(new HashSet<CertificateBase> { one, same });
             Assert.False(one.Equals(new Certificate { CertificateThumbprintString = "X", CertificateSerialNumberString = "S" }));
             Assert.False(one.Equals(new Certificate { CertificateThumbprintString = "T", CertificateSerialNumberString = "X" }));
             Assert.False(one.Equals(null));

@@ -19,6 +19,8 @@ namespace RalleTro.WELTERIX.Common.Tests
             Assert.Equal("Hello", Base64Util.DecodeFrom64(Base64Util.EncodeTo64("Hello")));
             Assert.Equal("", Base64Util.EncodeTo64(""));
             Assert.Equal("", Base64Util.DecodeFrom64(null));
+            Assert.Equal("0J/RgNC40LLQtdGC", Base64Util.EncodeTo64("Привет"));
+            Assert.Equal("Привет", Base64Util.DecodeFrom64("0J/RgNC40LLQtdGC"));
 
             Assert.Equal("0AFF10", new byte[] { 0x0A, 0xFF, 0x10 }.BytesToHexString());
             Assert.Equal(new byte[] { 0x0A, 0xFF, 0x10 }, HexUtil.HexStringToBytes("0aff10"));
