@@ -187,7 +187,7 @@ namespace RalleTro.WELTERIX.Common {
             }
 
             // A null string hashes to 0, matching Equals treating two nulls as equal.
-            int thumpprintHashCode = certificate.CertificateThumbprintString == null
+            int thumbprintHashCode = certificate.CertificateThumbprintString == null
                 ? 0
                 : certificate.CertificateThumbprintString.GetHashCode();
             int serialnumberHashCode = certificate.CertificateSerialNumberString == null
@@ -196,7 +196,7 @@ namespace RalleTro.WELTERIX.Common {
 
             // XOR combines the two hashes; identical thumbprint and serial strings cancel to 0,
             // which only costs collisions, not correctness.
-            return thumpprintHashCode ^ serialnumberHashCode;
+            return thumbprintHashCode ^ serialnumberHashCode;
         }
     }
 }

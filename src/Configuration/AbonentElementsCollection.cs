@@ -48,10 +48,10 @@ namespace RalleTro.WELTERIX.Common.Configuration
 
         protected override object GetElementKey(ConfigurationElement element)
         {
-            AbonentElement msgElement = (AbonentElement)element;
+            AbonentElement abonentElement = (AbonentElement)element;
             // Key is the triple of login, INN and KPP, so only entries with all three equal count
             // as duplicates.
-            return Tuple.Create(msgElement.Login, msgElement.Inn, msgElement.Kpp);
+            return Tuple.Create(abonentElement.Login, abonentElement.Inn, abonentElement.Kpp);
         }
     }
 }

@@ -95,9 +95,9 @@ namespace RalleTro.WELTERIX.Common.Configuration
                     // This is a linear scan that returns the first item whose RuleId parses to the
                     // index. A non-numeric RuleId is skipped, and no match returns null. This hides
                     // the positional base indexer.
-                    foreach (SpecifiedCombinationRuleItem value in this)
-                        if (value != null && int.TryParse(value.RuleId, out int ruleId) && ruleId == index)
-                            return value;
+                    foreach (SpecifiedCombinationRuleItem item in this)
+                        if (item != null && int.TryParse(item.RuleId, out int ruleId) && ruleId == index)
+                            return item;
                     return null;
                 }
             }
@@ -118,16 +118,16 @@ namespace RalleTro.WELTERIX.Common.Configuration
                     int groupNumber = -1;
                     string parameterName = string.Empty;
 
-                    foreach (SpecifiedCombinationRuleItem value2 in this)
+                    foreach (SpecifiedCombinationRuleItem item in this)
                     {
-                        if (value2 != null && string.Equals(value2.Value, value, System.StringComparison.CurrentCultureIgnoreCase))
+                        if (item != null && string.Equals(item.Value, value, System.StringComparison.CurrentCultureIgnoreCase))
                         {
                             // The first matching item with a numeric GroupNumber stops the scan
                             // and fixes the group. For example, GroupNumber "2" and ParameterName
                             // "A" make the second pass collect every Value in group 2 named "A".
-                            if (groupNumber == -1 && int.TryParse(value2.GroupNumber, out groupNumber))
+                            if (groupNumber == -1 && int.TryParse(item.GroupNumber, out groupNumber))
                             {
-                                parameterName = value2.ParameterName;
+                                parameterName = item.ParameterName;
                                 break;
                             }
 
@@ -135,7 +135,7 @@ namespace RalleTro.WELTERIX.Common.Configuration
                             // later item can start a group. Its Matches is added even when it is
                             // null.
                             groupNumber = 0;
-                            arrayOfMatches.Add(value2.Matches);
+                            arrayOfMatches.Add(item.Matches);
                         }
                     }
                     // An item with empty GroupNumber is skipped below, so groupNumber 0 only
@@ -144,13 +144,13 @@ namespace RalleTro.WELTERIX.Common.Configuration
                     if (arrayOfMatches.Count > 0)
                         return arrayOfMatches.ToArray();
 
-                    foreach (SpecifiedCombinationRuleItem value2 in this)
+                    foreach (SpecifiedCombinationRuleItem item in this)
                     {
                         int testGroupNumber;
                         // ParameterName is compared with ==, which is case-sensitive. Value
                         // matching above ignores case under the current culture.
-                        if (value2 != null && !string.IsNullOrEmpty(value2.GroupNumber) && int.TryParse(value2.GroupNumber, out testGroupNumber) && testGroupNumber == groupNumber && value2.ParameterName == parameterName)
-                            arrayOfMatches.Add(value2.Value);
+                        if (item != null && !string.IsNullOrEmpty(item.GroupNumber) && int.TryParse(item.GroupNumber, out testGroupNumber) && testGroupNumber == groupNumber && item.ParameterName == parameterName)
+                            arrayOfMatches.Add(item.Value);
                     }
 
                     // The result is an empty array, never null, when nothing is found.
