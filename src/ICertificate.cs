@@ -146,8 +146,7 @@ namespace RalleTro.WELTERIX.Common {
                 return false;
             // Equality is delegated so Equals matches CertificateComparer exactly; other fields
             // such as owner details are ignored.
-            var comparer = new CertificateComparer();
-            return comparer.Equals(this, cert);
+            return new CertificateComparer().Equals(this, cert);
         }
 
         /// <summary>

@@ -13,8 +13,7 @@ namespace RalleTro.WELTERIX.Common.Formatting
 			}
 
 			byte [] toEncodeAsBytes = Encoding.UTF8.GetBytes (toEncode);
-			string encodedData = Convert.ToBase64String (toEncodeAsBytes);
-			return encodedData;
+			return Convert.ToBase64String (toEncodeAsBytes);
 		}
 	
 		public static string DecodeFrom64 (string encodedData)
@@ -25,8 +24,7 @@ namespace RalleTro.WELTERIX.Common.Formatting
 			}
 
 			byte [] encodedDataAsBytes = Convert.FromBase64String (encodedData);
-			string returnValue = Encoding.UTF8.GetString (encodedDataAsBytes);
-			return returnValue;
+			return Encoding.UTF8.GetString (encodedDataAsBytes);
 		}
 	}
 }

@@ -54,8 +54,7 @@ namespace RalleTro.WELTERIX.Common.QRCode
 			string idBase64Enc = Convert.ToBase64String (Encoding.Default.GetBytes (abonentId.ToString ()));
 
 			// генерим пароль
-			string password = PasswordPrefix + (PasswordKey + idBase64Enc).GetHashCode ().ToString ("X6");
-			return password;
+			return PasswordPrefix + (PasswordKey + idBase64Enc).GetHashCode ().ToString ("X6");
 		}
 
         /// <summary>
@@ -69,8 +68,7 @@ namespace RalleTro.WELTERIX.Common.QRCode
             string idBase64Enc = Convert.ToBase64String(Encoding.Default.GetBytes(abonentId));
 
             // генерим пароль
-            string password = PasswordPrefix + (PasswordKey + idBase64Enc).GetHashCode().ToString("X6");
-            return password;
+            return PasswordPrefix + (PasswordKey + idBase64Enc).GetHashCode().ToString("X6");
         }
 
 		/// <summary>
@@ -84,9 +82,7 @@ namespace RalleTro.WELTERIX.Common.QRCode
 			string idBase64Enc = Convert.ToBase64String (Encoding.Default.GetBytes (abonentId.ToString ()));
 
 			// генерим пароль
-			string password = PasswordPrefix + CalculateMD5Hash (idBase64Enc).Substring (0, 12);
-
-			return password;
+			return PasswordPrefix + CalculateMD5Hash (idBase64Enc).Substring (0, 12);
 		}
 
 		/// <summary>
@@ -124,9 +120,7 @@ namespace RalleTro.WELTERIX.Common.QRCode
             string idBase64Enc = Convert.ToBase64String(Encoding.Default.GetBytes(abonentId));
 
             // генерим пароль
-            string password = PasswordPrefix + CalculateMD5Hash(idBase64Enc).Substring(0, 12);
-
-            return password;
+            return PasswordPrefix + CalculateMD5Hash(idBase64Enc).Substring(0, 12);
         }
 
 	}

@@ -20,8 +20,7 @@ namespace RalleTro.WELTERIX.Common.QRCode
 			{
 				var serializer = new DataContractJsonSerializer(typeof(AbonentQRCodeInformation));
 				serializer.WriteObject(stream, informtion);
-				var serializedData = Convert.ToBase64String(stream.ToArray());
-				return serializedData;
+				return Convert.ToBase64String(stream.ToArray());
 			}
         }
 
